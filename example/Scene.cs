@@ -1,4 +1,5 @@
-// The scene that Unity would load.
+// Unity's part: the scene, and a frame or a trigger for each input line.
+using System;
 using UnityEngine;
 
 public static class Scene
@@ -15,5 +16,35 @@ public static class Scene
         script.Awake();
         script.Start();
         return script;
+    }
+
+    public static void Step(Slender_Script script, string line)
+    {
+        string[] words = line.Split(' ');
+        Collider other = new GameObject { tag = words[^1] }.AddComponent<Collider>();
+        if (words[0] == "enter")
+        {
+            script.OnTriggerEnter(other);
+        }
+        else if (words[0] == "exit")
+        {
+            script.OnTriggerExit(other);
+        }
+        else
+        {
+            script.target.position = new Vector3(Array.ConvertAll(words, float.Parse));
+            Time.time += Time.deltaTime = 0.1f;
+            script.Update();
+        }
+    }
+
+    public static void Main()
+    {
+        Slender_Script script = Build();
+        while (Console.ReadLine() is string line)
+        {
+            Step(script, line);
+            Console.WriteLine($"Slender {script.transform.position} light {script.lightDirectional.activeSelf} background {((Camera)GameObject.FindGameObjectWithTag("MainCamera").GetComponent(typeof(Camera))).backgroundColor} audio {script.audio.isPlaying} level {Application.loadedLevelName}");
+        }
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for the Boo runtime, which NuGet does not serve.
+// Stand-in for the Boo runtime.
 namespace Boo.Lang.Runtime;
 
 public static class RuntimeServices

@@ -1,5 +1,4 @@
-// Stand-in for the Unity engine: only what Slender_Script and the scene call. Vector3, Quaternion
-// and Color are System.Numerics' own.
+// Stand-in for the Unity engine.
 global using Color = System.Numerics.Vector4;
 global using Quaternion = System.Numerics.Quaternion;
 global using Vector3 = System.Numerics.Vector3;
@@ -19,8 +18,7 @@ public static class Numerics
 
     extension(Quaternion)
     {
-        // +y is up and a positive pitch looks down.
-        public static Quaternion LookRotation(Vector3 f) => Quaternion.CreateFromYawPitchRoll(MathF.Atan2(f.X, f.Z), MathF.Atan2(-f.Y, MathF.Sqrt(f.X * f.X + f.Z * f.Z)), 0);
+        public static Quaternion LookRotation(Vector3 f) => Quaternion.CreateFromRotationMatrix(System.Numerics.Matrix4x4.CreateWorld(default, -f, Vector3.UnitY));
     }
 
     extension(Color)
@@ -46,12 +44,10 @@ public class GameObject
 
     public T AddComponent<T>() where T : Component, new()
     {
-        T component = new T { gameObject = this };
-        components.Add(component);
-        return component;
+        components.Add(new T { gameObject = this });
+        return (T)components[^1];
     }
 
-    // The newest, as a later scene replaces the ones before.
     public static GameObject FindGameObjectWithTag(string tag) => made.FindLast(gameObject => gameObject.tag == tag);
 }
 
@@ -95,7 +91,7 @@ public class Transform
 
 public static class Mathf
 {
-    public static float PingPong(float t, float length) => length - MathF.Abs(t - MathF.Floor(t / length / 2) * length * 2 - length);
+    public static float PingPong(float t, float length) => length - MathF.Abs(t % (length * 2) - length);
 }
 
 public static class Random
